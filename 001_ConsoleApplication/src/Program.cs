@@ -5,10 +5,9 @@ namespace ConsoleApplication
     class Program
     {
         /// <summary>
-        /// Relative path, so it only resolves when the working directory is two levels below the
-        /// project folder.
+        /// Relative to the program's own folder, which is two levels below the project folder.
         /// </summary>
-        public static string imageDir = @"..\..\Samples\Images\";
+        public static string imageDir = AppDomain.CurrentDomain.BaseDirectory + @"..\..\Samples\Images\";
         static void Main(string[] args)
         {
             var c = new ImageResizer.Configuration.Config();

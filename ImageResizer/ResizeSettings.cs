@@ -1,0 +1,8 @@
+using System.Collections.Specialized;
+
+namespace ImageResizer
+{
+    public class ResizeSettings : NameValueCollection
+    {
+    }
+}
