@@ -14,7 +14,7 @@ public class Tests
     [Fact]
     public void BuildsTheGifOnlyWithPrettyGifs()
     {
-        var photo = @"..\..\..\..\001_ConsoleApplication\Samples\Images\quality-original.jpg";
+        var photo = @"..\..\..\..\ConsoleApplication\Samples\Images\quality-original.jpg";
         var job = new ResizeSettings() { { "rotate", "3" }, { "width", "600" }, { "format", "gif" }, { "colors", "128" }, { "watermark", "Sun_256.png" } };
         var c = new Config();
         Assert.DoesNotContain("PrettyGifs", c.GetDiagnosticsPage());
